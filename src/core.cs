@@ -1,0 +1,54 @@
+/// <summary>
+/// Enumerations for ad targeting and layout. Their order fixes the underlying integer values.
+/// </summary>
+public enum AdGender
+{
+UNKNOWN,
+MALE,
+FEMALE
+}
+public enum AdHorizontalPosition
+{
+CENTER_HORIZONTAL,
+LEFT,
+RIGHT
+}
+public enum AdMockupStyle
+{
+DARK,
+LIGHT
+}
+public enum AdMonth
+{
+JANUARY,
+FEBRUARY,
+MARCH,
+APRIL,
+MAY,
+JUNE,
+JULY,
+AUGUST,
+SEPTEMBER,
+OCTOBER,
+NOVEMBER,
+DECEMBER
+}
+public enum AdOrientation
+{
+HORIZONTAL,
+VERTICAL
+}
+public enum AdSize
+{
+BANNER,
+IAB_MRECT,
+IAB_BANNER,
+IAB_LEADERBOARD,
+SMART_BANNER
+}
+public enum AdVerticalPosition
+{
+CENTER_VERTICAL,
+TOP,
+BOTTOM
+}

@@ -1,0 +1,19 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class GetTopTimeLevel : MonoBehaviour
+{
+    public GetTopTimeLevel(){}
+
+    static Text timePlayer;
+
+    void Awake()
+    {
+        // Stored in a static field so the static GetTime can reach it, as in GetWinTime.
+        timePlayer = GetComponent<Text> ();
+    }
+    public static void GetTime(string time)
+    {
+        timePlayer.text = time;
+    }
+}

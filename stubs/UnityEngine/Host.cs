@@ -43,7 +43,8 @@ namespace UnityEngine
             Time.deltaTime = seconds * Time.timeScale;
             Time.realtimeSinceStartup += seconds;
             Flush();
-            for (var starting = Scripts().Where(m => !m.started).ToList(); starting.Count > 0; starting = Scripts().Where(m => !m.started).ToList())
+            List<MonoBehaviour> starting;
+            while ((starting = Scripts().Where(m => !m.started).ToList()).Count > 0)
                 foreach (var m in starting)
                 {
                     m.started = true;

@@ -109,7 +109,10 @@ namespace UnityEngine
         public void SendMessage(string methodName, object value = null)
         {
             var args = value == null ? new object[0] : new[] { value };
-            if (!components.OfType<MonoBehaviour>().ToList().Aggregate(false, (found, m) => m.Call(methodName, args) | found))
+            bool found = false;
+            foreach (var m in components.OfType<MonoBehaviour>().ToList())
+                found |= m.Call(methodName, args);
+            if (!found)
                 throw new System.MissingMethodException($"{name} has no {methodName}");
         }
     }

@@ -76,15 +76,17 @@ namespace UnityEngine
         internal static void Wake()
         {
             if (building) return;
-            foreach (var m in objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components).OfType<MonoBehaviour>().Where(m => !m.awoken).ToList())
+            foreach (var m in ActiveScripts().Where(m => !m.awoken).ToList())
             {
                 m.awoken = true;
                 m.Call("Awake", new object[0]);
             }
         }
 
-        static List<MonoBehaviour> Scripts() =>
-            objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components).OfType<MonoBehaviour>().Where(m => m.awoken).ToList();
+        static IEnumerable<MonoBehaviour> ActiveScripts() =>
+            objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components).OfType<MonoBehaviour>();
+
+        static List<MonoBehaviour> Scripts() => ActiveScripts().Where(m => m.awoken).ToList();
 
         static void Flush()
         {

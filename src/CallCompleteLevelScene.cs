@@ -2,8 +2,6 @@ using UnityEngine;
 
 public class CallCompleteLevelScene : MonoBehaviour
 {
-    public CallCompleteLevelScene(){}
-
 	static Animator anim;
 
 	void Awake()

@@ -2,8 +2,6 @@ using UnityEngine;
 
 public class CallLoseScreen : MonoBehaviour
 {
-    public CallLoseScreen(){}
-
 	static Animator anim;
 
 	void Awake()

@@ -2,8 +2,6 @@ using UnityEngine;
 
 public class CallWinScreen : MonoBehaviour
 {
-    public CallWinScreen(){}
-
 	static Animator anim;
 
 	void Awake()

@@ -3,8 +3,6 @@ using UnityEngine.UI;
 
 public class ComletedLevel : MonoBehaviour
 {
-    public ComletedLevel(){}
-
 	public int numberLevel;
 	public GameObject CompletedObject; 
 	

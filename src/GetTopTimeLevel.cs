@@ -3,8 +3,6 @@ using UnityEngine.UI;
 
 public class GetTopTimeLevel : MonoBehaviour
 {
-    public GetTopTimeLevel(){}
-
     static Text timePlayer;
 
     void Awake()

@@ -3,8 +3,6 @@ using UnityEngine.UI;
 
 public class GetWinTime : MonoBehaviour
 {
-    public GetWinTime(){}
-
     static Text timePlayer;
 
     void Awake()

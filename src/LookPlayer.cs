@@ -2,8 +2,6 @@ using UnityEngine;
 
 public class lookPlayer : MonoBehaviour
 {
-    public lookPlayer(){}
-
 	private Transform target;
 	
 	private float trackSpeed = 1000000;

@@ -3,8 +3,6 @@ using UnityEngine.UI;
 
 public class SlideToLevels : MonoBehaviour
 {
-    public SlideToLevels(){}
-
 	private Animator anim;
 	void Awake()
     {

@@ -3,8 +3,6 @@ using UnityEngine.UI;
 
 public class UnlockCharacter : MonoBehaviour
 {
-    public UnlockCharacter(){}
-
 	public int numberLevel;
 
 	// Use this for initialization

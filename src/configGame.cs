@@ -2,8 +2,6 @@ using UnityEngine;
 
 public class configGame : MonoBehaviour
 {
-    public configGame(){}
-
 	//Номер уровня
 	public static int numberLevel ;
 	//Минимальный открытый уровень

@@ -2,8 +2,6 @@ using UnityEngine;
 
 public class configLevels : MonoBehaviour
 {
-    public configLevels(){}
-
 	//Время на момент начала уровня
 	public float timeLevel;
 	//Топ время уровня 

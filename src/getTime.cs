@@ -3,8 +3,6 @@ using UnityEngine.UI;
 
 public class getTime : MonoBehaviour
 {
-    public getTime(){}
-
 	public int numberLevel;
 	
 	Text text;

@@ -3,8 +3,6 @@ using UnityEngine.UI;
 
 public class getwintime1 : MonoBehaviour
 {
-    public getwintime1(){}
-
     static Text timePlayer;
 
     void Awake()

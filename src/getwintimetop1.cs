@@ -3,8 +3,6 @@ using UnityEngine.UI;
 
 public class getwintimetop1 : MonoBehaviour
 {
-    public getwintimetop1(){}
-
     static Text timePlayer;
 
     void Awake()

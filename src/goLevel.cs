@@ -3,8 +3,6 @@ using UnityEngine.Advertisements;
 
 public class goLevel : MonoBehaviour
 {
-    public goLevel(){}
-
 	void Awake()
     {
 		Advertisement.Initialize("YOUR_ADS_GAME_ID", false);

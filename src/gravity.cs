@@ -1,8 +1,6 @@
 using UnityEngine;
 
 public class gravity : MonoBehaviour {
-    public gravity(){}
-
 	void Start ()
     {
 	}

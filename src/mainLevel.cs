@@ -2,8 +2,6 @@ using UnityEngine;
 
 public class mainLevel : MonoBehaviour
 {
-    public mainLevel(){}
-
 	public GameObject player;
 	public GameObject hole;
 	public GameObject DirectionGravity;

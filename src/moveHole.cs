@@ -2,8 +2,6 @@ using UnityEngine;
 
 public class moveHole : MonoBehaviour
 {
-    public moveHole(){}
-
 	// The hole's position, set by mainLevel for each level before the hole starts.
 	public static Vector3 direction;
 

@@ -5,8 +5,6 @@ public class moveMap : MonoBehaviour
 	public float speed;
 	public Vector3 direction;
 
-    public moveMap(){}
-
 	void Start()
     {
 		// Levels 1 to 13 rotate 20 percent faster than the inspector speed, levels 14 to 21 10

@@ -3,8 +3,6 @@ using UnityEngine.Advertisements;
 
 public class restartGame : MonoBehaviour
 {
-    public restartGame(){}
-
 	public int minus;
 	private int count;
 	

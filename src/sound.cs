@@ -2,8 +2,6 @@ using UnityEngine;
 
 public class sound : MonoBehaviour
 {
-    public sound(){}
-
 	public static AudioSource bgSound;
 	public static bool muze = true;
 

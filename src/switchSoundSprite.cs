@@ -3,7 +3,6 @@ using UnityEngine.UI;
 
 public class switchSoundSprite : MonoBehaviour
 {
-    public switchSoundSprite() { }
     /// <summary>
     /// Index 0 is the music-on icon and index 1 the music-off icon. At least two are required.
     /// </summary>

@@ -3,8 +3,6 @@ using UnityEngine.Advertisements;
 
 public class test : MonoBehaviour
 {
-    public test(){}
-
 	public GameObject button;
 	
 	void Awake()

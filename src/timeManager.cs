@@ -3,8 +3,6 @@ using UnityEngine.UI;
 
 public class timeManager: MonoBehaviour
 {
-    public timeManager(){}
-
 	int responseTimer;
 	Text text;
 

@@ -3,8 +3,6 @@ using UnityEngine.UI;
 
 public class touchHole : MonoBehaviour
 {
-    public touchHole(){}
-
 	//vremya urovnya no nachalo urovnya
 	public static float levelTime;
 	//vremya po okonchaniyu urovnya

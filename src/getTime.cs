@@ -18,7 +18,7 @@ public class getTime : MonoBehaviour
 		// Shows the stored best time in whole seconds, or zeros if the level was never beaten.
 		if (PlayerPrefs.HasKey("TimeLevel_"+numberLevel.ToString()))
         {
-			text.text = (GameFunction.formatTime(PlayerPrefs.GetInt("TimeLevel_"+numberLevel.ToString()))).ToString();
+			text.text = GameFunction.formatTime(PlayerPrefs.GetInt("TimeLevel_"+numberLevel.ToString()));
 		}
 		else
         {

@@ -52,19 +52,19 @@ public class touchHole : MonoBehaviour
         {
             PlayerPrefs.SetInt("Character" + (configGame.numberLevel+1).ToString(), 1);
             configGame.arrayCharacters[configGame.numberLevel] = 1;
-            GetWinTime.GetTime(GameFunction.formatTime(Mathf.RoundToInt(finishTime)).ToString());
-            getwintime1.GetTime(GameFunction.formatTime(Mathf.RoundToInt(finishTime)).ToString());
-            GetTopTimeLevel.GetTime(GameFunction.formatTime(Mathf.RoundToInt(configLevels.LevelTopTime)).ToString());
-            getwintimetop1.GetTime(GameFunction.formatTime(Mathf.RoundToInt(configLevels.LevelTopTime)).ToString());   
+            GetWinTime.GetTime(GameFunction.formatTime(Mathf.RoundToInt(finishTime)));
+            getwintime1.GetTime(GameFunction.formatTime(Mathf.RoundToInt(finishTime)));
+            GetTopTimeLevel.GetTime(GameFunction.formatTime(Mathf.RoundToInt(configLevels.LevelTopTime)));
+            getwintimetop1.GetTime(GameFunction.formatTime(Mathf.RoundToInt(configLevels.LevelTopTime)));   
             Destroy(GameObject.Find("player"));
             CallWinScreen.WinScene();
         }
         else
         {
-            GetWinTime.GetTime(GameFunction.formatTime(Mathf.RoundToInt(finishTime)).ToString());
-            getwintime1.GetTime(GameFunction.formatTime(Mathf.RoundToInt(finishTime)).ToString());
-            GetTopTimeLevel.GetTime(GameFunction.formatTime(Mathf.RoundToInt(configLevels.LevelTopTime)).ToString());
-            getwintimetop1.GetTime(GameFunction.formatTime(Mathf.RoundToInt(configLevels.LevelTopTime)).ToString());
+            GetWinTime.GetTime(GameFunction.formatTime(Mathf.RoundToInt(finishTime)));
+            getwintime1.GetTime(GameFunction.formatTime(Mathf.RoundToInt(finishTime)));
+            GetTopTimeLevel.GetTime(GameFunction.formatTime(Mathf.RoundToInt(configLevels.LevelTopTime)));
+            getwintimetop1.GetTime(GameFunction.formatTime(Mathf.RoundToInt(configLevels.LevelTopTime)));
             CallCompleteLevelScene.WinSceneStandart();
             
         }

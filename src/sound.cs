@@ -3,16 +3,16 @@ using UnityEngine;
 public class sound : MonoBehaviour
 {
 	public static AudioSource bgSound;
-	public static bool muze = true;
+	public static bool firstCopy = true;
 
 	// Use this for initialization
 	void Awake()
     {
 		// The first instance plays and survives scene loads. Later copies from reloaded scenes
 		// destroy themselves, so music never doubles.
-		if(muze){
+		if(firstCopy){
 			GetComponent<AudioSource>().Play();
-			muze = false;
+			firstCopy = false;
 		}
 		else
         {

@@ -3,7 +3,7 @@ using UnityEngine.UI;
 
 public class timeManager: MonoBehaviour
 {
-	int responseTimer;
+	int secondsLeft;
 	Text text;
 
 	void Awake()
@@ -24,8 +24,8 @@ public class timeManager: MonoBehaviour
 		if(configGame.leftTime > 0.1)
         {
 			configGame.leftTime -= Time.deltaTime;
-			responseTimer = Mathf.RoundToInt(configGame.leftTime);
-			text.text = GameFunction.formatTime(responseTimer);
+			secondsLeft = Mathf.RoundToInt(configGame.leftTime);
+			text.text = GameFunction.formatTime(secondsLeft);
 		}
 		else
         {
